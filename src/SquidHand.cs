@@ -40,6 +40,7 @@ namespace SquidHand
         public void OnEnable()
         {
             On.RainWorld.OnModsInit += Extras.WrapInit(LoadResources);
+            On.RainWorld.OnModsInit += RainWorld_OnModsInit;
             On.Player.Grabability += Player_Grabability;
         }
 
