@@ -29,7 +29,7 @@ internal static class Extras
 namespace SquidHand
 {
     // Three-argument BepInPlugin attribute, including a version number.
-    [BepInEx.BepInPlugin("Dalteno.SquidHand", "Hold Squidcada With One Hand", "1.0.0")]
+    [BepInEx.BepInPlugin(MOD_ID, "Hold Squidcada With One Hand", "1.0.0")]
 
     // Inherit from the base type for all BepInEx plugins.
     public class Plugin : BepInEx.BaseUnityPlugin
