@@ -9,13 +9,13 @@ internal static class Extras
     {
         return (orig, self) =>
         {
-            orig.Invoke(self);
+            orig(self);
             try
             {
                 if (!_initialized)
                 {
                     _initialized = true;
-                    loadResources.Invoke(self);
+                    loadResources(self);
                 }
             }
             catch (Exception e)
